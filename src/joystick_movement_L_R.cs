@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+[Serializable]
+public class joystick_movement_L_R : MonoBehaviour
+{
+	public Transform joystick;
+	public joystick_movement_L_R()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		float x;
+		Vector3 localEulerAngles;
+		x = ((Joystick)joystick.GetComponent(typeof(Joystick))).position.y * 20;
+		localEulerAngles = transform.localEulerAngles;
+		float x2;
+		localEulerAngles.x = x2 = x;
+		transform.localEulerAngles = localEulerAngles;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
