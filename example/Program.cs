@@ -1,0 +1,145 @@
+// The host's part: starts a level on a 1280x800 screen, runs the engine stand-in's frames and
+// lets a person drive them with typed commands (see README).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using UnityEngine;
+
+public static class Host
+{
+    static Dictionary<string, int> fingers = new Dictionary<string, int>();
+    static int next_finger;
+
+    public static void Main(string[] args)
+    {
+        start(args.Length > 0 ? int.Parse(args[0]) : 0);
+        string line;
+        while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+            Console.Write(run(line));
+    }
+
+    public static void start(int level)
+    {
+        Screen.width = 1280;
+        Screen.height = 800;
+        fingers.Clear();
+        Engine.LevelLoader = Levels.load;
+        Engine.Load(level);
+    }
+
+    static void frames(int n)
+    {
+        for (int i = 0; i < n; i++) Engine.Frame();
+    }
+
+    static float number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
+
+    // Puts a finger on the named GUITexture, moved from its centre by x and y halves of its size.
+    static string touch(string name, float x, float y, int taps)
+    {
+        GameObject o = GameObject.Find(name);
+        if (o == null || o.GetComponent<GUITexture>() == null) return "no GUITexture " + name + "\n";
+        Rect inset = o.GetComponent<GUITexture>().pixelInset;
+        Touch t = new Touch { position = new Vector2(inset.center.x + x * inset.width / 2, inset.center.y + y * inset.height / 2), phase = TouchPhase.Began, tapCount = taps };
+        int i = fingers.ContainsKey(name) ? Input.touches.FindIndex(f => f.fingerId == fingers[name]) : -1;
+        if (i < 0)
+        {
+            fingers[name] = t.fingerId = next_finger++;
+            Input.touches.Add(t);
+        }
+        else
+        {
+            t.fingerId = fingers[name];
+            t.phase = TouchPhase.Moved;
+            Input.touches[i] = t;
+        }
+        return "";
+    }
+
+    static string release(string name)
+    {
+        int i = fingers.ContainsKey(name) ? Input.touches.FindIndex(f => f.fingerId == fingers[name]) : -1;
+        fingers.Remove(name);
+        if (i < 0) return "no finger on " + name + "\n";
+        Touch t = Input.touches[i];
+        t.phase = TouchPhase.Ended;
+        Input.touches[i] = t;
+        return "";
+    }
+
+    static string show(string name)
+    {
+        StringBuilder s = new StringBuilder();
+        if (name != null)
+        {
+            GameObject o = GameObject.Find(name);
+            if (o == null) return "no object " + name + "\n";
+            s.Append(name + ": active " + o.activeInHierarchy + ", position " + o.transform.position + ", eulerAngles " + o.transform.eulerAngles);
+            GUITexture texture = o.GetComponent<GUITexture>();
+            if (texture != null) s.Append(", pixelInset x " + texture.pixelInset.x.ToString("f1") + " width " + texture.pixelInset.width);
+            return s.Append("\n").ToString();
+        }
+        s.Append("level " + Application.loadedLevel + "\n");
+        foreach (string control in GUI.drawn) s.Append(control + "\n");
+        foreach (GameObject o in GameObject.scene)
+        {
+            if (!o.activeInHierarchy) continue;
+            GUIText text = o.GetComponent<GUIText>();
+            GUITexture texture = o.GetComponent<GUITexture>();
+            Camera camera = o.GetComponent<Camera>();
+            if (text != null && text.enabled) s.Append("text " + o.name + ": " + text.text + "\n");
+            if (texture != null && texture.enabled) s.Append("texture " + o.name + " alpha " + texture.color.a + "\n");
+            if (camera != null && camera.enabled) s.Append("camera " + o.name + "\n");
+        }
+        return s.ToString();
+    }
+
+    // Runs one command line and gives back what it prints.
+    public static string run(string line)
+    {
+        string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (w.Length == 0) return "";
+        string rest = line.Trim().Substring(w[0].Length).Trim();
+        try
+        {
+            switch (w[0])
+            {
+                case "frames": frames(int.Parse(w[1])); return "";
+                case "click":
+                    GUI.press = rest;
+                    frames(1);
+                    bool missed = GUI.press != null;
+                    GUI.press = null;
+                    return missed ? "no button or toggle " + rest + "\n" : "";
+                case "slide":
+                    GUI.slider_to_set = int.Parse(w[1]);
+                    GUI.slider_value = number(w[2]);
+                    frames(1);
+                    missed = GUI.slider_to_set != 0;
+                    GUI.slider_to_set = 0;
+                    return missed ? "no slider " + w[1] + "\n" : "";
+                case "touch": return touch(w[1], w.Length > 3 ? number(w[2]) : 0, w.Length > 3 ? number(w[3]) : 0, 1);
+                case "release": return release(w[1]);
+                case "tap":
+                    string said = touch(w[1], 0, 0, w.Length > 2 ? int.Parse(w[2]) : 1);
+                    if (said != "") return said;
+                    frames(1);
+                    release(w[1]);
+                    frames(1);
+                    return "";
+                case "button": Input.buttons_down.Add(rest); frames(1); return "";
+                case "key": Input.keys_down.Add((KeyCode)Enum.Parse(typeof(KeyCode), rest)); frames(1); return "";
+                case "axis": Input.axes[w[1]] = number(w[2]); return "";
+                case "tilt": Input.acceleration = new Vector3(number(w[1]), number(w[2]), number(w[3])); return "";
+                case "level": Engine.Load(int.Parse(w[1])); return "";
+                case "show": return show(w.Length > 1 ? rest : null);
+            }
+        }
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+        {
+            return "bad command: " + line.Trim() + "\n";
+        }
+        return "unknown command: " + w[0] + "\n";
+    }
+}
