@@ -99,7 +99,8 @@ public static class Levels
         Transform[] boat = new Transform[3];
         for (int i = 0; i < 3; i++)
         {
-            boat[i] = make("Boat_" + (i + 1), scenes.Scene_2, 20 - 20 * i, 0, 20 + 10 * i).transform;
+            boat[i] = make("Boat_" + (i + 1), scenes.Scene_2, 20 - 20 * i, 0.75f, 20 + 10 * i).transform;
+            box(boat[i].gameObject, new Vector3(3, 1.5f, 10));
             Rigidbody body = boat[i].gameObject.AddComponent<Rigidbody>();
             body.useGravity = false;
             body.mass = 100;

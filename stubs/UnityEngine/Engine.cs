@@ -13,13 +13,15 @@ namespace UnityEngine
         static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
         static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-        // Empties the scene and lets the host's loader build level n.
+        // Empties the scene, lets the host's loader build level n and starts its scripts.
         public static void Load(int n)
         {
             GameObject.scene.Clear();
             started.Clear();
+            GUI.Begin();
             Application.loadedLevel = n;
             LevelLoader(n);
+            Run(null);
         }
 
         // One frame of 0.02 s: Start where due, FixedUpdate and a physics step, Update, LateUpdate, OnGUI.
