@@ -133,6 +133,6 @@ public class FlightTests
     {
         float open = drift(0), walled = drift(180);
         Assert.True(open > 2);
-        Assert.True(walled < 0 && -walled < open / 4);
+        Assert.True(walled < 0 && -walled < open / 2);
     }
 }

@@ -41,7 +41,7 @@ namespace UnityEngine
             if (level >= 0) Load(level);
         }
 
-        static bool Live(MonoBehaviour b) { return b.enabled && b.gameObject.activeInHierarchy && GameObject.scene.Contains(b.gameObject); }
+        static bool Live(MonoBehaviour b) { return b.enabled && b.gameObject.activeInHierarchy; }
 
         static void Run(string method)
         {

@@ -121,7 +121,7 @@ namespace UnityEngine
                         Engine.Send(trigger.gameObject, "OnTriggerStay", c);
                     }
             foreach ((Collider, Collider) pair in touching)
-                if (!now.Contains(pair)) Engine.Send(pair.Item1.gameObject, "OnTriggerExit", pair.Item2);
+                if (!now.Contains(pair) && colliders.Contains(pair.Item1)) Engine.Send(pair.Item1.gameObject, "OnTriggerExit", pair.Item2);
             touching = now;
         }
 
