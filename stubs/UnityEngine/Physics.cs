@@ -62,8 +62,9 @@ namespace UnityEngine
         {
             Collider own = GetComponent<Collider>();
             Vector3 size = own == null ? Vector3.one : Vector3.Scale(own.size, transform.localScale);
-            Vector3 inertia = new Vector3(size.y * size.y + size.z * size.z, size.x * size.x + size.z * size.z, size.x * size.x + size.y * size.y) * (mass / 12);
-            velocity = velocity + (force / mass + (useGravity ? Physics.gravity : Vector3.zero)) * dt;
+            float m = Math.Max(mass, 1e-7f);
+            Vector3 inertia = new Vector3(size.y * size.y + size.z * size.z, size.x * size.x + size.z * size.z, size.x * size.x + size.y * size.y) * (m / 12);
+            velocity = velocity + (force / m + (useGravity ? Physics.gravity : Vector3.zero)) * dt;
             velocity = velocity * Mathf.Clamp01(1 - drag * dt);
             Quaternion r = transform.rotation, back = Quaternion.Inverse(r);
             Vector3 local_torque = back * torque, spin = back * angularVelocity;
