@@ -58,7 +58,7 @@ namespace UnityEngine
         }
 
         // Calls a script's message method, public or private, as Unity does.
-        public static void Call(MonoBehaviour b, string name, params object[] args)
+        static void Call(MonoBehaviour b, string name, params object[] args)
         {
             MethodInfo m;
             if (!methods.TryGetValue((b.GetType(), name), out m))
