@@ -89,8 +89,9 @@ public static class Levels
         GameObject manager = make("Scene_Manager");
         Scene_Load scenes = manager.AddComponent<Scene_Load>();
         manager.AddComponent<Exit>();
-        make("Ground", null, 0, -0.5f, 0).AddComponent<Renderer>();
-        box(GameObject.Find("Ground"), new Vector3(500, 1, 500));
+        GameObject ground = make("Ground", null, 0, -0.5f, 0);
+        ground.AddComponent<Renderer>();
+        box(ground, new Vector3(500, 1, 500));
         scenes.Scene_0 = make("Scene_0").transform;
         box(make("Factory_Wall", scenes.Scene_0, 7, 3, -5), new Vector3(1, 6, 10));
         scenes.Scene_1 = make("Scene_1").transform;

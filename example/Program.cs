@@ -35,6 +35,12 @@ public static class Host
 
     static float number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
 
+    // Where the finger on the named object stands in Input.touches, or -1.
+    static int finger(string name)
+    {
+        return fingers.ContainsKey(name) ? Input.touches.FindIndex(f => f.fingerId == fingers[name]) : -1;
+    }
+
     // Puts a finger on the named GUITexture, moved from its centre by x and y halves of its size.
     static string touch(string name, float x, float y, int taps)
     {
@@ -42,7 +48,7 @@ public static class Host
         if (o == null || o.GetComponent<GUITexture>() == null) return "no GUITexture " + name + "\n";
         Rect inset = o.GetComponent<GUITexture>().pixelInset;
         Touch t = new Touch { position = new Vector2(inset.center.x + x * inset.width / 2, inset.center.y + y * inset.height / 2), phase = TouchPhase.Began, tapCount = taps };
-        int i = fingers.ContainsKey(name) ? Input.touches.FindIndex(f => f.fingerId == fingers[name]) : -1;
+        int i = finger(name);
         if (i < 0)
         {
             fingers[name] = t.fingerId = next_finger++;
@@ -59,7 +65,7 @@ public static class Host
 
     static string release(string name)
     {
-        int i = fingers.ContainsKey(name) ? Input.touches.FindIndex(f => f.fingerId == fingers[name]) : -1;
+        int i = finger(name);
         fingers.Remove(name);
         if (i < 0) return "no finger on " + name + "\n";
         Touch t = Input.touches[i];

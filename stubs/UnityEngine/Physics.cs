@@ -114,13 +114,16 @@ namespace UnityEngine
             foreach (GameObject o in GameObject.scene)
                 if (o.activeInHierarchy && o.GetComponent<Rigidbody>() != null) o.GetComponent<Rigidbody>().Step(dt, colliders);
             foreach (Collider trigger in colliders)
+            {
+                if (!trigger.isTrigger) continue;
                 foreach (Collider c in colliders)
-                    if (trigger.isTrigger && c.gameObject != trigger.gameObject && c.GetComponent<Rigidbody>() != null && trigger.Overlaps(c))
+                    if (c.gameObject != trigger.gameObject && c.GetComponent<Rigidbody>() != null && trigger.Overlaps(c))
                     {
                         now.Add((trigger, c));
                         if (!touching.Contains((trigger, c))) Engine.Send(trigger.gameObject, "OnTriggerEnter", c);
                         Engine.Send(trigger.gameObject, "OnTriggerStay", c);
                     }
+            }
             foreach ((Collider, Collider) pair in touching)
                 if (!now.Contains(pair) && colliders.Contains(pair.Item1)) Engine.Send(pair.Item1.gameObject, "OnTriggerExit", pair.Item2);
             touching = now;
