@@ -148,6 +148,7 @@ public static class Levels
             cams[i] = camera("FPV_Cam_" + (i - 1), quad.transform, 0, 0.05f, 0.1f).transform;
             cams[i].gameObject.AddComponent<Camera_Near_Distance>().quad_c = quad.transform;
         }
+        cams[1].gameObject.AddComponent<Camera_rotate>().joystick_Center = look.transform;
         cams[2].gameObject.AddComponent<Camera_rotate>().joystick_Center = look.transform;
         cams[4] = make("Follow_Parent", null, 0, 0.05f, -5).transform;
         cams[4].gameObject.AddComponent<Cam_follow_Parent>().follow_Object = quad.transform;
@@ -185,7 +186,7 @@ public static class Levels
         GameObject pad = make("Landing_Pad", challenge.transform, -25, 0.15f, -5);
         pad.AddComponent<Renderer>();
         box(pad, new Vector3(1.5f, 0.1f, 1.5f));
-        box(pad, new Vector3(1.2f, 1, 1.2f), true, 0.5f);
+        box(pad, new Vector3(1.2f, 0.2f, 1.2f), true, 0.1f);
         pad.AddComponent<Landing_Rect>();
         GameObject rectangle = make("Rectangle", challenge.transform, -13, 5.66f, -5);
         rectangle.AddComponent<Renderer>();

@@ -81,7 +81,9 @@ public static class Host
         {
             GameObject o = GameObject.Find(name);
             if (o == null) return "no object " + name + "\n";
-            s.Append(name + ": active " + o.activeInHierarchy + ", position " + o.transform.position + ", eulerAngles " + o.transform.eulerAngles);
+            s.Append(name + ": active " + o.activeInHierarchy + ", position " + o.transform.position + ", eulerAngles " + o.transform.eulerAngles + ", localScale " + o.transform.localScale);
+            Camera camera = o.GetComponent<Camera>();
+            if (camera != null) s.Append(", nearClipPlane " + camera.nearClipPlane);
             GUITexture texture = o.GetComponent<GUITexture>();
             if (texture != null) s.Append(", pixelInset x " + texture.pixelInset.x.ToString("f1") + " width " + texture.pixelInset.width);
             return s.Append("\n").ToString();
@@ -113,7 +115,11 @@ public static class Host
             {
                 case "frames": frames(int.Parse(w[1])); return "";
                 case "click":
+                    int nth;
+                    if (w.Length > 2 && int.TryParse(w[1], out nth)) rest = rest.Substring(w[1].Length).Trim();
+                    else nth = 1;
                     GUI.press = rest;
+                    GUI.press_nth = nth;
                     frames(1);
                     bool missed = GUI.press != null;
                     GUI.press = null;

@@ -44,6 +44,34 @@ public class Quad_Dynamics_independent_propeller : MonoBehaviour
 		{
 			PlayerPrefs.SetFloat("Mass_Multiplier", 0.04f);
 		}
+		if (!PlayerPrefs.HasKey("Thrust_Multiplier_Q0"))
+		{
+			PlayerPrefs.SetFloat("Thrust_Multiplier_Q0", 0.1f);
+		}
+		if (!PlayerPrefs.HasKey("Mass_Multiplier_Q0"))
+		{
+			PlayerPrefs.SetFloat("Mass_Multiplier_Q0", 0.04f);
+		}
+		if (!PlayerPrefs.HasKey("Thrust_Multiplier_Q1"))
+		{
+			PlayerPrefs.SetFloat("Thrust_Multiplier_Q1", 0.09f);
+		}
+		if (!PlayerPrefs.HasKey("Mass_Multiplier_Q1"))
+		{
+			PlayerPrefs.SetFloat("Mass_Multiplier_Q1", 0.05f);
+		}
+		if (!PlayerPrefs.HasKey("Thrust_Multiplier_Q2"))
+		{
+			PlayerPrefs.SetFloat("Thrust_Multiplier_Q2", 0.14f);
+		}
+		if (!PlayerPrefs.HasKey("Mass_Multiplier_Q2"))
+		{
+			PlayerPrefs.SetFloat("Mass_Multiplier_Q2", 0.08f);
+		}
+		if (!PlayerPrefs.HasKey("Aerodynamic_Drag"))
+		{
+			PlayerPrefs.SetFloat("Aerodynamic_Drag", 0.3f);
+		}
 		if (!PlayerPrefs.HasKey("Input_mode"))
 		{
 			PlayerPrefs.SetInt("Input_mode", 0);

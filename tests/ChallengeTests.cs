@@ -24,11 +24,13 @@ public class ChallengeTests
         put_quad(-13, 5.66f, -5);
         Play.run("frames 10");
         Assert.Equal("Land at yellow Quadpad ahead", Play.text("Challenge_Text"));
-        put_quad(-25, 2, -5);
-        Play.run("frames 100");
+        put_quad(-25, 1, -5);
+        Play.run("button Hold", "frames 100");
+        Assert.Equal("Land at yellow Quadpad ahead", Play.text("Challenge_Text"));
+        Play.run("button Hold", "frames 100");
         Assert.Equal("Congrats.. Challenge Completed", Play.text("Challenge_Text"));
-        Assert.Equal("New Record Time!! 3.60 secs", Play.text("Challenge_Time"));
-        Assert.Equal(3.6f, PlayerPrefs.GetFloat("Challenge_1_Best_time"), 2);
+        Assert.Equal("New Record Time!! 5.58 secs", Play.text("Challenge_Time"));
+        Assert.Equal(5.58f, PlayerPrefs.GetFloat("Challenge_1_Best_time"), 2);
     }
 
     [Fact]

@@ -86,6 +86,17 @@ public class FlightTests
         Assert.Equal(0.15f, PlayerPrefs.GetFloat("Thrust_Multiplier"));
     }
 
+    [Fact]
+    public void on_a_fresh_start_settings_saved_without_defaults_still_lift_the_quad_and_let_the_wind_drift_it()
+    {
+        Play.fresh();
+        Play.start(0, "tap Settings", "frames 1", "slide 1 0.02", "click Settings", "slide 2 10", "click Back", "click Back", "frames 1");
+        Assert.Equal(0.02f, PlayerPrefs.GetFloat("Senstivity_Control"));
+        Play.run("touch Joystick_L 0 1", "frames 100", "button Hold", "release Joystick_L", "frames 200");
+        Assert.True(quad.position.y > 5);
+        Assert.True(quad.position.x > 2);
+    }
+
     static float climb(float thrust, float mass)
     {
         Play.fresh("Thrust_Multiplier", thrust, "Mass_Multiplier", mass);

@@ -23,10 +23,12 @@ public class ViewTests
     }
 
     [Fact]
-    public void the_look_stick_turns_the_fpv_camera_and_a_double_tap_centres_it()
+    public void the_look_stick_turns_the_eye_level_and_fpv_cameras_and_a_double_tap_centres_them()
     {
-        Play.fresh("Camera", 1);
+        Play.fresh();
         Play.start(0, "touch Joy_Center 1 -1", "frames 31");
+        Assert.Equal(30, Play.find("Eye_Level_Cam").localEulerAngles.y, 1);
+        Play.run("release Joy_Center", "button Next", "touch Joy_Center 1 -1", "frames 31");
         Assert.Equal(30, Play.find("FPV_Cam_1").localEulerAngles.y, 1);
         Assert.Equal(30, Play.find("FPV_Cam_1").localEulerAngles.x, 1);
         Play.run("release Joy_Center", "tap Joy_Center 1", "frames 2");

@@ -160,13 +160,14 @@ namespace UnityEngine
     }
 
     // Immediate-mode GUI: each control drawn in a frame is recorded for the host to show; a control
-    // the host presses (or a slider it sets, by its place in drawing order) answers once.
+    // the host presses (the Nth with its text) or a slider it sets (by its place in drawing order) answers once.
     public static class GUI
     {
         public delegate void WindowFunction(int id);
         public static GUISkin skin;
         public static List<string> drawn = new List<string>();
         public static string press;
+        public static int press_nth = 1;
         public static int slider_to_set;
         public static float slider_value;
         static int sliders;
@@ -175,7 +176,7 @@ namespace UnityEngine
 
         static bool Pressed(string text)
         {
-            if (press != text) return false;
+            if (press != text || --press_nth > 0) return false;
             press = null;
             return true;
         }
