@@ -25,7 +25,8 @@ public static class Host
         Screen.height = 800;
         fingers.Clear();
         Engine.LevelLoader = Levels.load;
-        Engine.Load(level);
+        Engine.Load(0);
+        if (level != 0) Engine.Load(level);
     }
 
     static void frames(int n)

@@ -48,7 +48,7 @@ public class LevelTests
     {
         Play.fresh("Thrust_Multiplier", 0.1f);
         Play.start(1, "frames 1", "slide 4 0.15", "frames 1");
-        Assert.True(drawn("label: Max. Combined Thrust 0.00 lbf (Locked)") && drawn("slider 4: 0"));
+        Assert.True(drawn("label: Max. Combined Thrust 1.76 lbf (Locked)") && drawn("slider 4: 0.1"));
         Play.run("click Unlock");
         Assert.Equal(2, Application.loadedLevel);
         Play.fresh("Inventory", "Purchase Success");
