@@ -37,6 +37,10 @@ public class Wind_Behavior : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("Wind_Condition", 0);
 		}
+		if (!PlayerPrefs.HasKey("Aerodynamic_Drag"))
+		{
+			PlayerPrefs.SetFloat("Aerodynamic_Drag", 0.3f);
+		}
 		aero_Drag = PlayerPrefs.GetFloat("Aerodynamic_Drag");
 		wind_magnitude_velocity = PlayerPrefs.GetFloat("Wind_Magnitude");
 		wind_direction_angle = PlayerPrefs.GetInt("Wind_Direction");
@@ -50,7 +54,7 @@ public class Wind_Behavior : MonoBehaviour
 			if (!stop)
 			{
 				record_time = Time.time;
-				Rand_Select = UnityEngine.Random.Range(1, 6);
+				Rand_Select = UnityEngine.Random.Range(1, 7);
 				if (wind_Behav != 0)
 				{
 					if (Rand_Select == 1)
@@ -114,19 +118,19 @@ public class Wind_Behavior : MonoBehaviour
 					{
 						wind_force = wind_force * 0;
 					}
-					if (!(distanceToObject <= 5))
+					else if (!(distanceToObject > 5))
 					{
 						wind_force = wind_force * 0.1f;
 					}
-					if (!(distanceToObject <= 10))
+					else if (!(distanceToObject > 10))
 					{
 						wind_force = wind_force * 0.3f;
 					}
-					if (!(distanceToObject <= 15))
+					else if (!(distanceToObject > 15))
 					{
 						wind_force = wind_force * 0.5f;
 					}
-					if (!(distanceToObject <= 20))
+					else if (!(distanceToObject > 20))
 					{
 						wind_force = wind_force * 1;
 					}

@@ -74,11 +74,12 @@ public class ChallengeTests
         Assert.Equal("Congrats.. Challenge Completed", Play.text("Challenge_Text"));
     }
 
-    static void roll_once()
+    // A whole sideways loop, step degrees a frame, the other way round for a negative step.
+    static void roll_once(int step)
     {
-        for (int angle = 10; angle <= 360; angle += 10)
+        for (int angle = step; System.Math.Abs(angle) <= 360; angle += step)
         {
-            quad.eulerAngles = new Vector3(0, 270, 360 - angle);
+            quad.eulerAngles = new Vector3(0, 270, (360 + angle) % 360);
             Play.run("frames 1");
         }
     }
@@ -89,7 +90,7 @@ public class ChallengeTests
         Play.fresh("Challenge_selected", 5, "Auto_Stabilize", 0f);
         Play.start(0, "touch Joystick_L 0 0.6", "frames 10", "release Joystick_L", "button Hold");
         put_quad(0, 10, -5);
-        for (int loop = 1; loop <= 5; loop++) roll_once();
+        for (int loop = 1; loop <= 5; loop++) roll_once(loop % 2 == 0 ? 20 : -10);
         Assert.Equal("Find Quadpad and Land", Play.text("Challenge_Text"));
         Vector3 pad = Play.find("Landing_Pad").position;
         Play.run("button Hold");

@@ -130,20 +130,23 @@ public class FlightTests
         Assert.True(pitch_then_let_go(0.01f, 0)[1] > 10);
     }
 
-    static float drift(int direction)
+    // The wall's face is at x 6.5, in the line of a wind of direction 180.
+    static float drift(int direction, float x)
     {
         Play.fresh("Aerodynamic_Drag", 0.3f, "Wind_Magnitude", 10f, "Wind_Direction", direction);
-        Play.start(0, "touch Joystick_L 0 0.7", "frames 60", "button Hold", "release Joystick_L", "frames 200");
-        float x = quad.position.x;
-        Play.run("frames 200");
+        Play.start(0, "touch Joystick_L 0 0.7", "frames 60", "button Hold", "release Joystick_L", "frames 100");
+        quad.position = new Vector3(x, quad.position.y, quad.position.z);
+        quad.GetComponent<Rigidbody>().velocity = Vector3.zero;
+        Play.run("frames 100");
         return quad.position.x - x;
     }
 
     [Fact]
-    public void wind_drifts_the_quad_its_way_and_a_wall_behind_the_quad_weakens_it()
+    public void wind_drifts_the_quad_its_way_and_a_wall_close_behind_the_quad_weakens_it()
     {
-        float open = drift(0), walled = drift(180);
-        Assert.True(open > 2);
-        Assert.True(walled < 0 && -walled < open / 2);
+        float open = drift(0, 0), near_wall = drift(180, 3), far_wall = drift(180, -10.5f);
+        Assert.True(open > 1);
+        Assert.True(near_wall < 0 && -near_wall < open / 2);
+        Assert.True(-far_wall > open / 2);
     }
 }

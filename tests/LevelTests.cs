@@ -154,7 +154,10 @@ public class LevelTests
         Assert.Equal(1, PlayerPrefs.GetInt("Right_Vertical_Joy"));
         Assert.Equal(-1, PlayerPrefs.GetInt("Right_Vertical_Joy_Inv"));
         Play.start(9, "click Map", "click Un-Assign", "click Back", "frames 1");
-        Assert.StartsWith("label: Un-Assigned", GUI.drawn[0]);
+        Assert.Equal("label: Un-Assigned", GUI.drawn[0]);
+        Assert.Equal(0, Play.find("Controller_R").localPosition.z);
+        Play.run("click Back", "level 9", "frames 1");
+        Assert.Equal("label: Un-Assigned", GUI.drawn[0]);
     }
 
     [Theory]

@@ -45,7 +45,7 @@ public class Acc_button : MonoBehaviour
             this.butt_off.guiTexture.pixelInset = rect4;
             this.height_pos = 150;
         }
-        else if ((Screen.height > 700) && (Screen.height < 900))
+        else if ((Screen.height > 700) && (Screen.height <= 900))
         {
             int num10 = 170;
             Rect rect5 = this.guiTexture.pixelInset;

@@ -27,7 +27,7 @@ public class Altitude_Display : MonoBehaviour
         {
             this.guiText.fontSize = 25;
         }
-        else if ((Screen.height > 700) && (Screen.height < 900))
+        else if ((Screen.height > 700) && (Screen.height <= 900))
         {
             this.guiText.fontSize = 20;
         }

@@ -43,7 +43,7 @@ public class Camera_GUI_Change_button : MonoBehaviour
             this.guiTexture.pixelInset = rect2;
             this.height_pos = 150;
         }
-        else if ((Screen.height > 700) && (Screen.height < 900))
+        else if ((Screen.height > 700) && (Screen.height <= 900))
         {
             int num3 = 170;
             Rect rect3 = this.guiTexture.pixelInset;

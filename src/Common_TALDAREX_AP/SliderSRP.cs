@@ -327,6 +327,7 @@ public virtual void Controller_Settings_Window(int windowID)
 		if (GUI.Button(new Rect(((Screen.width * 0.8F) - bts_w) - 25, sl_off_h * 2, bts_w, sl_h - 10), "Controller Mapping"))
 		{
 			PlayerPrefs.SetInt("Controller_Status", 1);
+			saveSliders();
 			Application.LoadLevel(9);
 		}
 		Axis_[1] = Input.GetAxis("Horizontal");

@@ -419,7 +419,10 @@ public void Mapping_Window (int windowID) {
    	
    	// ### UN_ASSIGN BUTTON #################
    	if(GUI.Button(new Rect(25, Screen.height*0.75f - 50, 150, sl_h-10), "Un-Assign"))
+   	{
    		Mapped_to_[Axis_int] = "Un-Assigned";
+   		Mapped_to_inv[Axis_int] = "";
+   	}
    		
    	// ### Back Button #################
    	if(GUI.Button(new Rect(Screen.width *0.75f - 175, Screen.height*0.75f - 50, 150, sl_h-10), "Back"))
@@ -455,6 +458,7 @@ Axis_[10] = Input.GetAxis("Tenth_Axis");
 // #
 // SAVE CONTROLS CONFIGURATION *************************************************
 // #
+	Left_Horizontal_Joy = Left_Vertical_Joy = Right_Horizontal_Joy = Right_Vertical_Joy = 0;
 	for(int x=0;x<11;x++){
 	if (Mapped_to_[x]=="Left / Hor.")	
 		Left_Horizontal_Joy = Axis_[x] * cont_l_h_i_int;
@@ -493,6 +497,10 @@ Controller_R.localPosition = pos_r;
 // SAVE VALUES TO USER PLAYER PRIVATE **********************************************
 // #
 public void saveSliders(){
+	PlayerPrefs.SetInt("Left_Horizontal_Joy", 0);
+	PlayerPrefs.SetInt("Left_Vertical_Joy", 0);
+	PlayerPrefs.SetInt("Right_Horizontal_Joy", 0);
+	PlayerPrefs.SetInt("Right_Vertical_Joy", 0);
 	for(int h=0;h<11;h++)
 		{
 			if (Mapped_to_[h] == "Left / Hor.")

@@ -93,6 +93,8 @@ namespace UnityEngine
         internal static int pending = -1;
         // The level is loaded at the end of the frame.
         public static void LoadLevel(int n) { pending = n; }
+        // The player ends.
+        public static void Quit() { Environment.Exit(0); }
     }
 
     public static class Random

@@ -31,7 +31,7 @@ public class Quit_Page : MonoBehaviour {
 	
 	public void OnGUI () {
 		GUI.skin = customSkin;
-		if(GUI.Button(new Rect(Screen.width*0.5f-150, Screen.height*0.5f, 120, sl_h-10), "QUIT")) System.Diagnostics.Process.GetCurrentProcess().Kill();
+		if(GUI.Button(new Rect(Screen.width*0.5f-150, Screen.height*0.5f, 120, sl_h-10), "QUIT")) Application.Quit();
 		if(GUI.Button(new Rect(Screen.width*0.5f+30, Screen.height*0.5f, 120, sl_h-10), "Cancel")) Application.LoadLevel(0);
 		if(Input.GetKeyDown(KeyCode.Escape)) Application.LoadLevel(0);
 		

@@ -21,7 +21,7 @@ public class Settings : MonoBehaviour {
 			width_pos = 225;
 			height_pos = 15;
 		}
-		else if(Screen.height>700 && Screen.height<900)
+		else if(Screen.height>700 && Screen.height<=900)
 		{
 			float tmpWidth  = 170;
 			Rect size = guiTexture.pixelInset;

@@ -36,6 +36,8 @@ bool half_loop_cl;
 
 int cl;
 
+float detectTime;
+
 	// Use this for initialization
 	void Start () {
 new_record=string.Empty;
@@ -417,8 +419,6 @@ public void detectLoop ()
 {
 
 
-float detectTime=0;
-
 if(quads.eulerAngles.z >90 && quads.eulerAngles.z <160)
 {
 cc=1;
@@ -457,7 +457,7 @@ cl=2;
 }
 
 
-if(quads.eulerAngles.z <160 && quads.eulerAngles.z <90 && cl==2)
+if(quads.eulerAngles.z <160 && quads.eulerAngles.z >90 && cl==2)
 {
 cl=3;
 }
@@ -466,11 +466,6 @@ cl=3;
 if(quads.eulerAngles.z <90 && quads.eulerAngles.z >40 && cl==3)
 {
 cl=4;
-}
-
-if((Time.time >detectTime+1 && quads.eulerAngles.z <70) || quads.eulerAngles.z >290)
-{
-cc=0;
 }
 
 
@@ -482,6 +477,11 @@ cc=0;
 cl=0;
 
 
+}
+
+if((Time.time >detectTime+1 && quads.eulerAngles.z <70) || quads.eulerAngles.z >290)
+{
+cc=0;
 }
 
 
