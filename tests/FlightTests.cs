@@ -130,23 +130,30 @@ public class FlightTests
         Assert.True(pitch_then_let_go(0.01f, 0)[1] > 10);
     }
 
-    // The wall's face is at x 6.5, in the line of a wind of direction 180.
-    static float drift(int direction, float x)
+    // The push of the wind on the quad held at x, from the speed it gains in a frame; the wall's
+    // face is at x 6.5, in the line of a wind of direction 180.
+    static float push(int direction, float x)
     {
         Play.fresh("Aerodynamic_Drag", 0.3f, "Wind_Magnitude", 10f, "Wind_Direction", direction);
-        Play.start(0, "touch Joystick_L 0 0.7", "frames 60", "button Hold", "release Joystick_L", "frames 100");
-        quad.position = new Vector3(x, quad.position.y, quad.position.z);
-        quad.GetComponent<Rigidbody>().velocity = Vector3.zero;
-        Play.run("frames 100");
-        return quad.position.x - x;
+        Play.start(0, "touch Joystick_L 0 0.7", "frames 60", "button Hold", "release Joystick_L");
+        Rigidbody body = quad.GetComponent<Rigidbody>();
+        float pushed = 0;
+        for (int frame = 0; frame < 300; frame++)
+        {
+            quad.position = new Vector3(x, quad.position.y, quad.position.z);
+            body.velocity = new Vector3(0, body.velocity.y, body.velocity.z);
+            Play.run("frames 1");
+            if (frame >= 200) pushed += body.velocity.x;
+        }
+        return pushed;
     }
 
     [Fact]
     public void wind_drifts_the_quad_its_way_and_a_wall_close_behind_the_quad_weakens_it()
     {
-        float open = drift(0, 0), near_wall = drift(180, 3), far_wall = drift(180, -10.5f);
-        Assert.True(open > 1);
-        Assert.True(near_wall < 0 && -near_wall < open / 2);
-        Assert.True(-far_wall > open / 2);
+        float open = push(0, 0), near_wall = push(180, 5), far_wall = push(180, -10.5f);
+        Assert.True(open > 0);
+        Assert.True(near_wall < 0 && -near_wall < open / 3);
+        Assert.True(-far_wall > open / 3);
     }
 }
