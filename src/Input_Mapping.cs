@@ -2,34 +2,6 @@ using System;
 using UnityEngine;
 
 [System.Serializable]
-public class Exit : MonoBehaviour
-{
-
-private int scene_selected; 
-private int Trial_Time_1;
-private int Trial_Time_2;
-private float scene_time;
-
-public void Start () {
-	 scene_selected = PlayerPrefs.GetInt("Scene");
-	 Trial_Time_1 = PlayerPrefs.GetInt("Scene_Try_Time_S1");
-	 Trial_Time_2 = PlayerPrefs.GetInt("Scene_Try_Time_S2");
-	 scene_time = Time.time;
-
-}
-
-public void Update () {
-	if(Input.GetKeyDown(KeyCode.Escape)){
-	if(scene_selected == 1 && Trial_Time_1 < 120)
-		PlayerPrefs.SetInt("Scene_Try_Time_S1",(int)(Trial_Time_1+((Time.time-scene_time))));
-	if(scene_selected == 2 && Trial_Time_2 < 120)
-		PlayerPrefs.SetInt("Scene_Try_Time_S2",(int)(Trial_Time_2+((Time.time-scene_time))));
-	Application.LoadLevel(6);
-	}
-}
-}
-
-[System.Serializable]
 public class Input_Mapping : MonoBehaviour {
 
 // #
@@ -589,91 +561,5 @@ public void defaultSliders(){
 	PlayerPrefs.SetInt("Right_Vertical_Joy_Inv", -1);
 	
 	loadSliders();
-}
-}
-
-[System.Serializable]
-public class Joystick_Cam_Pos : MonoBehaviour {
-
-public bool is_cam_right = false;
-private int pixel_width;
-
-private int input_mode;
-private int cont_status;
-
-public void Start () {
-input_mode = PlayerPrefs.GetInt("Input_mode");
-cont_status = PlayerPrefs.GetInt("Controller_Status");
-
-if (cont_status == 1)
-	transform.gameObject.SetActive(false);
-
-if (input_mode == 5 && is_cam_right)
-	transform.gameObject.SetActive(false);
-
-if (Screen.width < 1024)
-	 pixel_width = 200;
-else if (Screen.width > 1500)
-	 pixel_width = 400;
-else
-	 pixel_width = 300;
-	 
-	if(is_cam_right)
-	{
-		float xSec = 1 - ((pixel_width/(float)Screen.width));
-		Rect cam_rectRight = transform.camera.rect;
-		cam_rectRight.x = (xSec);
-		transform.camera.rect = cam_rectRight;
-	}
-
-float xPercentLeft = pixel_width/(float)Screen.width;
-Rect cam_rectLeft = transform.camera.rect;
-cam_rectLeft.width = (xPercentLeft);
-transform.camera.rect = cam_rectLeft;
-
-float yPercentLeft = pixel_width/(float)Screen.height;
-Rect cam_rect = transform.camera.rect;
-cam_rect.height = (yPercentLeft);
-transform.camera.rect = cam_rect;
-}
-
-public void Update () {
-}
-}
-
-[System.Serializable]
-public class Landing_Rect : MonoBehaviour {
-
-private float landtime;
-private bool land_coll = false;
-public bool coll_stay_check = false;
-
-public void Start () {
-
-}
-
-public void Update () {
-
-}
-
-// #
-// FUNCTION FOR LANDING **********************************************
-// #
-public void OnTriggerStay (Collider other) {
-        if(coll_stay_check == false){
-        landtime = Time.time+1;
-        coll_stay_check = true;
-        }
-        if(Time.time <= landtime){
-        }else{
-        land_coll = true;
-        }
-}
-
-// #
-// RESET COLLIDER STATUS **********************************************
-// #
-public void OnTriggerExit (Collider other) {
-        coll_stay_check = false;
 }
 }
