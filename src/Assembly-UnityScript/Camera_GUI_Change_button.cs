@@ -33,37 +33,31 @@ public class Camera_GUI_Change_button : MonoBehaviour
     {
         if (Screen.height > 900)
         {
-            int num = 200;
             Rect pixelInset = this.guiTexture.pixelInset;
-            pixelInset.width = (float)num;
+            pixelInset.width = 200;
             this.guiTexture.pixelInset = pixelInset;
-            int num2 = 60;
             Rect rect2 = this.guiTexture.pixelInset;
-            rect2.height = (float)num2;
+            rect2.height = 60;
             this.guiTexture.pixelInset = rect2;
             this.height_pos = 150;
         }
         else if ((Screen.height > 700) && (Screen.height <= 900))
         {
-            int num3 = 170;
             Rect rect3 = this.guiTexture.pixelInset;
-            rect3.width = (float)num3;
+            rect3.width = 170;
             this.guiTexture.pixelInset = rect3;
-            int num4 = 50;
             Rect rect4 = this.guiTexture.pixelInset;
-            rect4.height = (float)num4;
+            rect4.height = 50;
             this.guiTexture.pixelInset = rect4;
             this.height_pos = 120;
         }
         else
         {
-            int num5 = 135;
             Rect rect5 = this.guiTexture.pixelInset;
-            rect5.width = (float)num5;
+            rect5.width = 135;
             this.guiTexture.pixelInset = rect5;
-            int num6 = 45;
             Rect rect6 = this.guiTexture.pixelInset;
-            rect6.height = (float)num6;
+            rect6.height = 45;
             this.guiTexture.pixelInset = rect6;
             this.height_pos = 100;
         }
@@ -75,25 +69,17 @@ public class Camera_GUI_Change_button : MonoBehaviour
 
         this.camera_change = PlayerPrefs.GetInt("Camera");
         this.screen_center_width = Screen.width / 2;
-        int num12 = Screen.width / 2;
         Vector2 pixelOffset = this.guiText.pixelOffset;
-        float num17 = (float)num12;
-        pixelOffset.x = num17;
+        pixelOffset.x = this.screen_center_width;
         this.guiText.pixelOffset = pixelOffset;
-        int num13 = Screen.height - 20;
         Vector2 vector2 = this.guiText.pixelOffset;
-        float num18 = (float)num13;
-        vector2.y = num18;
+        vector2.y = Screen.height - 20;
         this.guiText.pixelOffset = vector2;
-        float num14 = (Screen.width / 2) - (this.guiTexture.pixelInset.width / 2);
         Rect rect7 = this.guiTexture.pixelInset;
-        float num19 = (float)num14;
-        rect7.x = num19;
+        rect7.x = this.screen_center_width - (this.guiTexture.pixelInset.width / 2);
         this.guiTexture.pixelInset = rect7;
-        int num15 = Screen.height - this.height_pos;
         Rect rect8 = this.guiTexture.pixelInset;
-        float num20 = (float)num15;
-        rect8.y = num20;
+        rect8.y = Screen.height - this.height_pos;
         this.guiTexture.pixelInset = rect8;
         this.count = this.camera_change;
         this.guiText.text = this.camera_selected[camera_change];
