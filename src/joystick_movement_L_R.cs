@@ -15,12 +15,8 @@ public class joystick_movement_L_R : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float x;
-		Vector3 localEulerAngles;
-		x = ((Joystick)joystick.GetComponent(typeof(Joystick))).position.y * 20;
-		localEulerAngles = transform.localEulerAngles;
-		float x2;
-		localEulerAngles.x = x2 = x;
+		Vector3 localEulerAngles = transform.localEulerAngles;
+		localEulerAngles.x = ((Joystick)joystick.GetComponent(typeof(Joystick))).position.y * 20;
 		transform.localEulerAngles = localEulerAngles;
 	}
 

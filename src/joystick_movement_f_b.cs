@@ -15,12 +15,8 @@ public class joystick_movement_f_b : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float y;
-		Vector3 localEulerAngles;
-		y = ((Joystick)joystick.GetComponent(typeof(Joystick))).position.x * 20;
-		localEulerAngles = transform.localEulerAngles;
-		float y2;
-		localEulerAngles.y = y2 = y;
+		Vector3 localEulerAngles = transform.localEulerAngles;
+		localEulerAngles.y = ((Joystick)joystick.GetComponent(typeof(Joystick))).position.x * 20;
 		transform.localEulerAngles = localEulerAngles;
 	}
 

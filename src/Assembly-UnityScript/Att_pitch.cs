@@ -19,10 +19,8 @@ public class Att_pitch : MonoBehaviour
 
     public virtual void Update()
     {
-        float a = -((Quad_Dynamics_independent_propeller)this.quad.GetComponent(typeof(Quad_Dynamics_independent_propeller))).pitch;
         Vector3 vector = this.transform.localEulerAngles;
-        float num = (float)a;
-        vector.x = num;
+        vector.x = -((Quad_Dynamics_independent_propeller)this.quad.GetComponent(typeof(Quad_Dynamics_independent_propeller))).pitch;
         this.transform.localEulerAngles = vector;
     }
 

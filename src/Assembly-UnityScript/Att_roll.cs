@@ -19,10 +19,8 @@ public class Att_roll : MonoBehaviour
 
     public virtual void Update()
     {
-        float a = -((Quad_Dynamics_independent_propeller)this.quad.GetComponent(typeof(Quad_Dynamics_independent_propeller))).roll;
         Vector3 vector = this.transform.eulerAngles;
-        float num = (float)a;
-        vector.y = num;
+        vector.y = -((Quad_Dynamics_independent_propeller)this.quad.GetComponent(typeof(Quad_Dynamics_independent_propeller))).roll;
         this.transform.eulerAngles = vector;
     }
 

@@ -19,10 +19,8 @@ public class Att_yaw : MonoBehaviour
 
     public virtual void Update()
     {
-        float a = ((Quad_Dynamics_independent_propeller)this.quad.GetComponent(typeof(Quad_Dynamics_independent_propeller))).yaw;
         Vector3 vector = this.transform.localEulerAngles;
-        float num = (float)a;
-        vector.z = num;
+        vector.z = ((Quad_Dynamics_independent_propeller)this.quad.GetComponent(typeof(Quad_Dynamics_independent_propeller))).yaw;
         this.transform.localEulerAngles = vector;
     }
 

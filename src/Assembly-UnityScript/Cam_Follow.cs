@@ -16,17 +16,11 @@ public class Cam_Follow : MonoBehaviour
 
     public virtual void Start()
     {
-        float a = transform.position.y + follow_height;
         Vector3 vector = transform.position;
-        float num;
-        Vector3 vector2;
-        float num3 = (float)a;
-        vector.y = num3;
+        vector.y = transform.position.y + follow_height;
         transform.position = vector;
-        num = transform.position.z - follow_distance;
-        vector2 = transform.position;
-        float num4 = (float)num;
-        vector2.z = num4;
+        Vector3 vector2 = transform.position;
+        vector2.z = transform.position.z - follow_distance;
         transform.position = vector2;
     }
 
