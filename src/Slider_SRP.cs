@@ -124,10 +124,10 @@ public virtual void Start()
 			customSkin = customSkin_medres;
 		}
 	}
-	(quads[0] as Transform).renderer.enabled = false;
-	(quads[1] as Transform).renderer.enabled = false;
-	(quads[2] as Transform).renderer.enabled = false;
-	(quads[quad_selected] as Transform).renderer.enabled = true;
+	quads[0].renderer.enabled = false;
+	quads[1].renderer.enabled = false;
+	quads[2].renderer.enabled = false;
+	quads[quad_selected].renderer.enabled = true;
 }
 
 public virtual void Update()
@@ -149,8 +149,8 @@ public virtual void OnGUI()
 		}
 		else
 		{
-			(Quad_cam as Transform).camera.enabled = true;
-			(Controller_cam as Transform).camera.enabled = false;
+			Quad_cam.camera.enabled = true;
+			Controller_cam.camera.enabled = false;
 			GUI.Label(new Rect(25, sl_off_h - (sl_off_h / 2), sl_w, sl_h - 10), "Control Senstivity (Pitch & Roll)");
 			slider_SPR = GUI.HorizontalSlider(new Rect(25, sl_off_h, sl_w, sl_h), slider_SPR, 0.005F, 0.04F);
 			GUI.Label(new Rect(25, sl_off_h * 2 - (sl_off_h / 2), sl_w, sl_h - 10), "Control Senstivity (Yaw)");
@@ -291,8 +291,8 @@ public virtual void OnGUI()
 
 public virtual void Advanced_Settings_Window(int windowID)
 {
-	(Quad_cam as Transform).camera.enabled = false;
-	(Controller_cam as Transform).camera.enabled = false;
+	Quad_cam.camera.enabled = false;
+	Controller_cam.camera.enabled = false;
 	GUI.Label(new Rect((Screen.width * 0.5F) - (sl_w / 2) - ((Screen.width - (Screen.width * 0.75F)) / 2), sl_off_h - (sl_off_h / 2), sl_w, sl_h - 10), (RuntimeServices.op_Addition(RuntimeServices.op_Addition("Wind Direction ", slider_wind_direction.ToString()), " Degrees")));
 	slider_wind_direction = (int)(GUI.HorizontalSlider(new Rect((Screen.width * 0.5F) - (sl_w / 2) - ((Screen.width - (Screen.width * 0.75F)) / 2), sl_off_h, sl_w, sl_h), slider_wind_direction, 0, 359));
 	GUI.Label(new Rect((Screen.width * 0.5F) - (sl_w / 2) - ((Screen.width - (Screen.width * 0.75F)) / 2), sl_off_h * 2 - (sl_off_h / 2), sl_w, sl_h - 10), "Wind Speed");
@@ -306,8 +306,8 @@ public virtual void Advanced_Settings_Window(int windowID)
 
 public virtual void Controller_Settings_Window(int windowID)
 {
-	(Quad_cam as Transform).camera.enabled = false;
-	(Controller_cam as Transform).camera.enabled = true;
+	Quad_cam.camera.enabled = false;
+	Controller_cam.camera.enabled = true;
 	GUI.Label(new Rect((Screen.width * 0.5F) - (sl_w / 2) - ((Screen.width - (Screen.width * 0.8F)) / 2), sl_off_h - (sl_off_h / 2), sl_w, (sl_h - 10) * 2), "Enable Controller, Test Left / Right joysticks, Map if required");
 	if (!controller_status)
 	{
@@ -342,17 +342,13 @@ public virtual void Controller_Settings_Window(int windowID)
 		Axis_[10] = Input.GetAxis("Tenth_Axis");
 		Vector3 vector = Controller_L.localPosition;
 		Vector3 vector2 = Controller_R.localPosition;
-		float num = -Axis_[controller_l_h_int] * controller_l_h_i_int * 0.25F;
-		vector.x = (num);
+		vector.x = -Axis_[controller_l_h_int] * controller_l_h_i_int * 0.25F;
 		Controller_L.localPosition = vector;
-		float num2 = Axis_[controller_l_v_int] * controller_l_v_i_int * 0.25F;
-		vector.z = (num2);
+		vector.z = Axis_[controller_l_v_int] * controller_l_v_i_int * 0.25F;
 		Controller_L.localPosition = vector;
-		float num3 = -Axis_[controller_r_h_int] * controller_r_h_i_int * 0.25F;
-		vector2.x = (num3);
+		vector2.x = -Axis_[controller_r_h_int] * controller_r_h_i_int * 0.25F;
 		Controller_R.localPosition = vector2;
-		float num4 = Axis_[controller_r_v_int] * controller_r_v_i_int * 0.25F;
-		vector2.z = (num4);
+		vector2.z = Axis_[controller_r_v_int] * controller_r_v_i_int * 0.25F;
 		Controller_R.localPosition = vector2;
 	}
 	if (GUI.Button(new Rect((Screen.width * 0.5F) - 50 - ((Screen.width - (Screen.width * 0.8F)) / 2), (Screen.height * 0.75F) - 50, 100, sl_h - 10), "Back"))

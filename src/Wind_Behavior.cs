@@ -27,7 +27,7 @@ public class Wind_Behavior : MonoBehaviour
 	{
 		if (!PlayerPrefs.HasKey("Wind_Magnitude"))
 		{
-			PlayerPrefs.SetFloat("Wind_Magnitude", (float)0);
+			PlayerPrefs.SetFloat("Wind_Magnitude", 0);
 		}
 		if (!PlayerPrefs.HasKey("Wind_Direction"))
 		{
