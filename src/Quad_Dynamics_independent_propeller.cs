@@ -115,7 +115,7 @@ public class Quad_Dynamics_independent_propeller : MonoBehaviour
 		if (altitude_hold)
 		{
 			float lift_share = Mathf.Clamp(Vector3.Dot(transform.up, Vector3.up), 0.5f, 1);
-			throttle = rigidbody.mass * (9.81f + 2 * (level_flight - transform.position.y) - 2 * rigidbody.velocity.y) / (4 * max_thrust * lift_share);
+			throttle = rigidbody.mass * (-Physics.gravity.y + 2 * (level_flight - transform.position.y) - 2 * rigidbody.velocity.y) / (4 * max_thrust * lift_share);
 		}
 		float base_thrust = throttle * max_thrust;
 		float pitch_command = Mathf.Clamp(roll_pitch.y, -1, 1) * senstivity_control;
