@@ -139,7 +139,7 @@ public virtual void OnGUI()
 	GUI.skin = customSkin;
 	if (toggle_win)
 	{
-		windowRect = GUI.Window(0, windowRect, new GUI.WindowFunction(Advanced_Settings_Window), "Wind Settings");
+		windowRect = GUI.Window(0, windowRect, new GUI.WindowFunction(Wind_Settings_Window), "Wind Settings");
 	}
 	else
 	{
@@ -289,7 +289,7 @@ public virtual void OnGUI()
 	}
 }
 
-public virtual void Advanced_Settings_Window(int windowID)
+public virtual void Wind_Settings_Window(int windowID)
 {
 	Quad_cam.camera.enabled = false;
 	Controller_cam.camera.enabled = false;

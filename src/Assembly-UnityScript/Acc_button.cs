@@ -126,8 +126,8 @@ public class Acc_button : MonoBehaviour
         {
             for (index = 0; index < Input.touchCount; index++)
             {
-                var obj = Input.GetTouch(index);
-                if ((obj.phase == TouchPhase.Began) && this.guiTexture.HitTest(obj.position))
+                Touch touch = Input.GetTouch(index);
+                if ((touch.phase == TouchPhase.Began) && this.guiTexture.HitTest(touch.position))
                 {
                     this.execute_move();
                 }

@@ -25,8 +25,8 @@ public class Cam_follow_Parent : MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        float a = this.transform.eulerAngles.y;
-        float b = follow_Object.eulerAngles.y;
+        float yaw = this.transform.eulerAngles.y;
+        float follow_yaw = follow_Object.eulerAngles.y;
         Vector3 vector = this.transform.position;
         vector.x = follow_Object.transform.position.x;
         this.transform.position = vector;
@@ -36,9 +36,9 @@ public class Cam_follow_Parent : MonoBehaviour
         Vector3 vector3 = this.transform.position;
         vector3.z = follow_Object.transform.position.z;
         this.transform.position = vector3;
-        a = Mathf.LerpAngle(a, b, (rotationDamping * Time.deltaTime));
+        yaw = Mathf.LerpAngle(yaw, follow_yaw, (rotationDamping * Time.deltaTime));
         Vector3 vector4 = this.transform.eulerAngles;
-        vector4.y = a;
+        vector4.y = yaw;
         this.transform.eulerAngles = vector4;
     }
 

@@ -98,8 +98,8 @@ public class Camera_GUI_Change_button : MonoBehaviour
         {
             for (index = 0; index < Input.touchCount; index++)
             {
-                var obj = Input.GetTouch(index);
-                if (obj.phase == TouchPhase.Began && this.guiTexture.HitTest(obj.position))
+                Touch touch = Input.GetTouch(index);
+                if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
                 {
                     change_camera();
                 }
