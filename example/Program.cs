@@ -107,17 +107,17 @@ public static class Host
     // Runs one command line and gives back what it prints.
     public static string run(string line)
     {
-        string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        if (w.Length == 0) return "";
-        string rest = line.Trim().Substring(w[0].Length).Trim();
+        string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return "";
+        string rest = line.Trim().Substring(words[0].Length).Trim();
         try
         {
-            switch (w[0])
+            switch (words[0])
             {
-                case "frames": frames(int.Parse(w[1])); return "";
+                case "frames": frames(int.Parse(words[1])); return "";
                 case "click":
                     int nth;
-                    if (w.Length > 2 && int.TryParse(w[1], out nth)) rest = rest.Substring(w[1].Length).Trim();
+                    if (words.Length > 2 && int.TryParse(words[1], out nth)) rest = rest.Substring(words[1].Length).Trim();
                     else nth = 1;
                     GUI.press = rest;
                     GUI.press_nth = nth;
@@ -126,33 +126,33 @@ public static class Host
                     GUI.press = null;
                     return missed ? "no button or toggle " + rest + "\n" : "";
                 case "slide":
-                    GUI.slider_to_set = int.Parse(w[1]);
-                    GUI.slider_value = number(w[2]);
+                    GUI.slider_to_set = int.Parse(words[1]);
+                    GUI.slider_value = number(words[2]);
                     frames(1);
                     missed = GUI.slider_to_set != 0;
                     GUI.slider_to_set = 0;
-                    return missed ? "no slider " + w[1] + "\n" : "";
-                case "touch": return touch(w[1], w.Length > 3 ? number(w[2]) : 0, w.Length > 3 ? number(w[3]) : 0, 1);
-                case "release": return release(w[1]);
+                    return missed ? "no slider " + words[1] + "\n" : "";
+                case "touch": return touch(words[1], words.Length > 3 ? number(words[2]) : 0, words.Length > 3 ? number(words[3]) : 0, 1);
+                case "release": return release(words[1]);
                 case "tap":
-                    string said = touch(w[1], 0, 0, w.Length > 2 ? int.Parse(w[2]) : 1);
+                    string said = touch(words[1], 0, 0, words.Length > 2 ? int.Parse(words[2]) : 1);
                     if (said != "") return said;
                     frames(1);
-                    release(w[1]);
+                    release(words[1]);
                     frames(1);
                     return "";
                 case "button": Input.buttons_down.Add(rest); frames(1); return "";
                 case "key": Input.keys_down.Add((KeyCode)Enum.Parse(typeof(KeyCode), rest)); frames(1); return "";
-                case "axis": Input.axes[w[1]] = number(w[2]); return "";
-                case "tilt": Input.acceleration = new Vector3(number(w[1]), number(w[2]), number(w[3])); return "";
-                case "level": Engine.Load(int.Parse(w[1])); return "";
-                case "show": return show(w.Length > 1 ? rest : null);
+                case "axis": Input.axes[words[1]] = number(words[2]); return "";
+                case "tilt": Input.acceleration = new Vector3(number(words[1]), number(words[2]), number(words[3])); return "";
+                case "level": Engine.Load(int.Parse(words[1])); return "";
+                case "show": return show(words.Length > 1 ? rest : null);
             }
         }
         catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
         {
             return "bad command: " + line.Trim() + "\n";
         }
-        return "unknown command: " + w[0] + "\n";
+        return "unknown command: " + words[0] + "\n";
     }
 }
